@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+using TELBELIA.Persistence.Cloud;
+
+namespace UI
+{
+   public partial class SOFListForm : Form
+   {
+      public SOFListForm(SOFService service)
+      {
+      }
+   }
+}
