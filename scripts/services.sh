@@ -8,11 +8,11 @@ if ! mariadb-admin ping >/dev/null 2>&1; then
    (mariadbd --user=root --datadir="$datadir" >/tmp/mariadbd.log 2>&1 &)
    for i in $(seq 60); do mariadb-admin ping >/dev/null 2>&1 && break; sleep 1; done
 fi
-mariadb -uroot <<SQL
+mariadb -uroot <<'SQL'
 CREATE USER IF NOT EXISTS 'daycare'@'localhost' IDENTIFIED BY 'daycare';
 CREATE USER IF NOT EXISTS 'daycare'@'127.0.0.1' IDENTIFIED BY 'daycare';
 GRANT ALL ON daycare.* TO 'daycare'@'localhost', 'daycare'@'127.0.0.1';
-GRANT ALL ON daycare_test.* TO 'daycare'@'localhost', 'daycare'@'127.0.0.1';
+GRANT ALL ON `daycare\_test%`.* TO 'daycare'@'localhost', 'daycare'@'127.0.0.1';
 SQL
 
 # print previews under Mono need a default printer: a PDF queue

@@ -13,9 +13,10 @@ using Xunit;
 
 namespace DayCare.Tests
 {
-   // The tests' own database, daycare_test, made anew from db/schema.sql for each test class instance.
+   // The tests' own database, daycare_test (or DAYCARE_TEST_DB), made anew from db/schema.sql for each test.
    public abstract class TestDb
    {
+      private static readonly string Name = Environment.GetEnvironmentVariable("DAYCARE_TEST_DB") ?? "daycare_test";
       protected const string Server = "Server=127.0.0.1;User ID=daycare;Password=daycare;";
       protected static readonly DateTime From = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
       protected static readonly DateTime To = From.AddMonths(1).AddDays(-1);
@@ -26,9 +27,9 @@ namespace DayCare.Tests
          using (var conn = new MySqlConnection(Server))
          {
             conn.Open();
-            new MySqlCommand("DROP DATABASE IF EXISTS daycare_test; CREATE DATABASE daycare_test; USE daycare_test;" + schema, conn).ExecuteNonQuery();
+            new MySqlCommand($"DROP DATABASE IF EXISTS {Name}; CREATE DATABASE {Name}; USE {Name};" + schema, conn).ExecuteNonQuery();
          }
-         DBUtils.ConnectionString = Server + "Database=daycare_test";
+         DBUtils.ConnectionString = Server + "Database=" + Name;
          typeof(CancelReason).GetField("items_", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
          Company.Current.Facility = "daycare";
       }
