@@ -39,7 +39,7 @@ namespace UI
       {
          combo_.Items.Clear();
          combo_.Items.Add(new Item { Name = "All" });
-         combo_.Items.AddRange(DBUtils.Query("SELECT id, name, type FROM client_group ORDER BY type DESC, name",
+         combo_.Items.AddRange(DBUtils.Query("SELECT id, name, type FROM client_group ORDER BY type, name",
             r => new Item { Id = Convert.ToInt32(r[0]), Name = r.GetString(1), Type = (GroupFilterItemType)Enum.Parse(typeof(GroupFilterItemType), r.GetString(2)) }).ToArray());
          combo_.Items.AddRange(DBUtils.Query("SELECT id, name FROM adh_audit ORDER BY name",
             r => new Item { Id = Convert.ToInt32(r[0]), Name = r.GetString(1), Type = GroupFilterItemType.ADHServices }).ToArray());
