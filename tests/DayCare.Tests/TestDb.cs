@@ -115,7 +115,7 @@ namespace DayCare.Tests
       }
 
       // Runs a handler; each modal window it opens is handed to onDialog (to read or fill), then closed
-      // unless onDialog closed it. Returns the windows' texts.
+      // unless onDialog closed it. Returns the windows' texts (a message box's message).
       public List<string> CallWithDialogs(string handler, Action<Form> onDialog, params object[] args)
       {
          var seen = new List<string>();
@@ -125,7 +125,7 @@ namespace DayCare.Tests
             var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(x => x != Form && x.Visible);
             if (dialog == null) return;
             timer.Stop();
-            seen.Add(dialog.Text);
+            seen.Add(dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog) as string ?? dialog.Text);
             try
             {
                onDialog?.Invoke(dialog);
