@@ -7,6 +7,9 @@ namespace UI
    {
       public SOFListForm(SOFService service)
       {
+         InitializeComponent();
+         gvSOF.DataSource = service.GetList();
+         gvSOF.DefaultCellStyle.Format = "MM/dd/yyyy";
       }
    }
 }
