@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -42,9 +41,7 @@ namespace DayCare.Tests
             Assert.Equal("walked", Scalar($"SELECT note FROM care_record WHERE client_id = {id} AND date = '{Day(3)}'"));
 
             User("", "");
-            string text = null;
-            DoubleClick(host, host.DayCol(3), dlg => text = (string)dlg.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg));
-            Assert.Equal("Access to APR is denied", text);
+            Assert.Equal("Access to APR is denied", DoubleClick(host, host.DayCol(3), null).Single());
          }
       }
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TELBELIA.Persistence.Facade.Cloud.Common;
 using Xunit;
@@ -110,12 +109,7 @@ namespace DayCare.Tests
          RemoteUserFacade.OpenUrl = urls.Add;
          using (var host = new FormHost(From, To))
          {
-            string Message(string handler)
-            {
-               string text = null;
-               host.CallWithDialogs(handler, d => text = (string)d.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d));
-               return text;
-            }
+            string Message(string handler) => host.CallWithDialogs(handler, null).Single();
             host.SetCell(0, host.DayCol(7));
             User("msrf");
             Assert.Equal("Access to Supervisory Visit is denied", Message("button1_Click_2"));
