@@ -16,7 +16,7 @@ GRANT ALL ON `daycare\_test%`.* TO 'daycare'@'localhost', 'daycare'@'127.0.0.1';
 SQL
 
 # print previews under Mono need a default printer: a PDF queue
-if ! lpstat -d 2>/dev/null | grep -q 'system default destination'; then
+if ! lpstat -d 2>/dev/null | grep -q 'system default destination:'; then
    pgrep -x cupsd >/dev/null || cupsd
    for i in $(seq 20); do lpstat -r 2>/dev/null | grep -q 'is running' && break; sleep 1; done
    lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd && lpadmin -d PDF
