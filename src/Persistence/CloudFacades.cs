@@ -93,14 +93,17 @@ namespace TELBELIA.Persistence.Facade.Cloud.Common
       }
    }
 
-   // Opens the cloud portal's pages (another program) in the default browser, under the CloudUrl setting.
+   // Opens the cloud portal's pages (another program) in the default browser, under the CloudUrl setting;
+   // on Linux with xdg-open, as Mono cannot open an address itself.
    public static class RemoteUserFacade
    {
-      internal static Action<string> OpenUrl = url => Process.Start(url);
-
       private static void Open(string program, string page)
       {
-         OpenUrl($"{ConfigurationManager.AppSettings["CloudUrl"].TrimEnd('/')}/{program}/{page}");
+         var url = $"{ConfigurationManager.AppSettings["CloudUrl"].TrimEnd('/')}/{program}/{page}";
+         if (Environment.OSVersion.Platform == PlatformID.Unix)
+            Process.Start("xdg-open", url);
+         else
+            Process.Start(url);
       }
 
       public static void OpenSVList(int clientId, string program)

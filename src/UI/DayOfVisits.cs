@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using TELBELIA.DomainModel.Cloud.Common;
 using TELBELIA.DomainModel.Common;
 using TELBELIA.Persistence.Common;
+using TELBELIA.Persistence.Facade.Common;
 
 namespace UI
 {
@@ -36,7 +37,7 @@ namespace UI
          if (code == v.Code) return;
 
          string error = "";
-         if (Shifts.Contains(code))
+         if (Shifts.Contains(code) && !CommonUserService.Current.HasRole("readonly"))
          {
             using (var conn = DBUtils.OpenConnection)
             {

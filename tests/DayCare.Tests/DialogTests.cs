@@ -1,5 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using TELBELIA.Persistence.Facade.Cloud.Common;
 using Xunit;
@@ -28,6 +32,7 @@ namespace DayCare.Tests
       [Fact]
       public void SignListShowsTheDayAndSavesACode()
       {
+         User("rn");
          int a = AddClient("Able"), b = AddClient("Bell");
          AddVisit(a, 3, "1");
          AddVisit(b, 3, "A", 1);
@@ -102,24 +107,43 @@ namespace DayCare.Tests
       }
 
       [Fact]
-      public void PortalButtonsCheckAccessAndOpenTheirPages()
+      public void PortalButtonsCheckAccessAndOpenTheirPagesWithXdgOpen()
       {
          int a = AddClient("Able");
+         var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "daycare-xdg-" + Guid.NewGuid())).FullName;
+         var opened = Path.Combine(dir, "opened");
+         File.WriteAllText(Path.Combine(dir, "xdg-open"), $"#!/bin/sh\necho \"$1\" >> {opened}\n");
+         Process.Start("chmod", $"+x {dir}/xdg-open").WaitForExit();
+         var path = Environment.GetEnvironmentVariable("PATH");
+         Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
          var urls = new List<string>();
-         RemoteUserFacade.OpenUrl = urls.Add;
-         using (var host = new FormHost(From, To))
+         try
          {
-            string Message(string handler) => host.CallWithDialogs(handler, null).Single();
-            host.SetCell(0, host.DayCol(7));
-            User("msrf");
-            Assert.Equal("Access to Supervisory Visit is denied", Message("button1_Click_2"));
-            host.Call("button2_Click");
-            User("rn");
-            Assert.Equal("Access to MSRF is denied", Message("button2_Click"));
-            host.Call("button1_Click_2");
-            User("", "MSRF_VITAL");
-            host.Call("button2_Click");
-            host.Call("button6_Click");
+            using (var host = new FormHost(From, To))
+            {
+               string Message(string handler) => host.CallWithDialogs(handler, null).Single();
+               void Press(string handler)
+               {
+                  host.Call(handler);
+                  for (int i = 0; i < 100 && (!File.Exists(opened) || File.ReadAllLines(opened).Length == urls.Count); i++) Thread.Sleep(50);
+                  urls = File.ReadAllLines(opened).ToList();
+               }
+               host.SetCell(0, host.DayCol(7));
+               User("msrf");
+               Assert.Equal("Access to Supervisory Visit is denied", Message("button1_Click_2"));
+               Press("button2_Click");
+               User("rn");
+               Assert.Equal("Access to MSRF is denied", Message("button2_Click"));
+               Press("button1_Click_2");
+               User("", "MSRF_VITAL");
+               Press("button2_Click");
+               Press("button6_Click");
+            }
+         }
+         finally
+         {
+            Environment.SetEnvironmentVariable("PATH", path);
+            Directory.Delete(dir, true);
          }
          var u = "http://cloud.test/ADH/";
          Assert.Equal(new[] { u + "MSRFList/" + a, u + "SVList/" + a, u + "MSRFList/" + a, u + "AbsentLetterList/" + Day(7) }, urls);

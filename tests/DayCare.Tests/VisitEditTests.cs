@@ -110,6 +110,9 @@ namespace DayCare.Tests
                DoubleClick(host, 2);
                DoubleClick(host, 3);
             }
+            host.SetCell(0, host.DayCol(2));
+            host.CallWithDialogs("button5_Click", d => d.Controls.OfType<DataGridView>().Single()[1, 0].Value = "4");
+            Assert.Equal("1", host.Grid[host.DayCol(2), 0].FormattedValue);
             Assert.Equal("1/0/0", Visit(2));
             Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM visit"));
          }
