@@ -438,7 +438,7 @@ namespace UI
          int week = 0;
          foreach (var key in stat.DaySum.Keys)
          {
-            int col = FirstDayCol + key.Day;
+            int col = FindCellColumn(key);
             gvFooter.Columns[col].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
             gvFooter.Columns[col].Width = gvTable.Columns[col].Width;
             gvFooter[col, 0].Value = stat.DaySum[key];
@@ -1076,7 +1076,11 @@ namespace UI
             }
             var activeClientIds = ADHClientActivityFacade.GetActiveClientIds(adhActivities_, from_, to_);
 
-            var clients_ = ADHClientInfoFacade.GetAllClientsExcept(new List<int> { });
+            List<int> groups = null;
+            if (Company.Current.Facility == "telbelia" && !CommonUserService.HasSuperAdmin && !CommonUserService.HasRN)
+               groups = Client.UserGroups(CommonUserService.Current).Select(x => (int)x).ToList();
+
+            var clients_ = ADHClientInfoFacade.GetAllClientsExcept(new List<int> { }, groups);
             if(filter != null && filter.GroupIds.Any())
             {
                clients_.RemoveAll(c => !filter.GroupIds.Contains((uint)c.GroupId));
@@ -1193,7 +1197,11 @@ namespace UI
             }
             var activeClientIds = ADHClientActivityFacade.GetActiveClientIds(adhActivities_, from_, to_);
 
-            var clients_ = ADHClientInfoFacade.GetAllClientsExcept(new List<int> { });
+            List<int> groups = null;
+            if (Company.Current.Facility == "telbelia" && !CommonUserService.HasSuperAdmin && !CommonUserService.HasRN)
+               groups = Client.UserGroups(CommonUserService.Current).Select(x => (int)x).ToList();
+
+            var clients_ = ADHClientInfoFacade.GetAllClientsExcept(new List<int> { }, groups);
             if (filter != null && filter.GroupIds.Any())
             {
                clients_.RemoveAll(c => !filter.GroupIds.Contains((uint)c.GroupId));

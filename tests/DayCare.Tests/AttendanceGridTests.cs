@@ -115,6 +115,14 @@ namespace DayCare.Tests
       }
 
       [Fact]
+      public void ARangeFromMidMonthSumsEachDayUnderItsOwnColumn()
+      {
+         AddVisit(AddClient("Zed"), 3, "1");
+         using (var host = new FormHost(From.AddDays(1), To.AddDays(1)))
+            Assert.Equal(new object[] { 1, 0 }, new[] { 2, 3 }.Select(d => host.Get<DataGridView>("gvFooter")[host.DayCol(d), 0].Value));
+      }
+
+      [Fact]
       public void GroupsListAndAllClientsFilterTheRows()
       {
          Sql("INSERT INTO client_group (name, type) VALUES ('North', 'Facility'), ('Acme', 'Company'); INSERT INTO adh_audit (name) VALUES ('Audit')");

@@ -2,6 +2,7 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using TELBELIA.Common;
+using TELBELIA.DomainModel.Common;
 using UI.Reports;
 using Xunit;
 
@@ -40,6 +41,13 @@ namespace DayCare.Tests
             }
          });
          return report;
+      }
+
+      // on telbelia a user who is neither superadmin nor RN sees only the groups of user_group
+      private static void OnlyGroupNorth()
+      {
+         Company.Current.Facility = "telbelia";
+         Sql($"INSERT INTO user_group VALUES ('{System.Environment.UserName}', 1)");
       }
 
       private static string Names(Report r) => string.Join("|", r.Rows.Select(x => x[0]));
@@ -92,6 +100,8 @@ namespace DayCare.Tests
             Assert.Equal("Able, F|Total", Names(Preview(host, h, "North", "CCSP")));
             Assert.Equal("Able, F|Baker, F|Cole, F|Total", Names(Preview(host, h)));
             Assert.Null(Preview(host, h, null));
+            OnlyGroupNorth();
+            Assert.Equal("Able, F|Baker, F|Total", Names(Preview(host, h)));
          }
       }
 
@@ -104,6 +114,8 @@ namespace DayCare.Tests
             Assert.Equal("Able, F;1, 2;2|Cole, F;1, 2;2", All(Preview(host, h)));
             Assert.Equal("Able, F;1, 2;2", All(Preview(host, h, "CCSP")));
             Assert.Null(Preview(host, h, null));
+            OnlyGroupNorth();
+            Assert.Equal("Able, F;1, 2;2", All(Preview(host, h)));
          }
       }
 
