@@ -74,9 +74,7 @@ namespace UI
 
          var exceptedClientIds = adhClients_.Select(x => x.ClientId).Distinct().ToList();
 
-         List<int> groups = null;
-         if(Company.Current.Facility=="telbelia" && !CommonUserService.HasSuperAdmin && !CommonUserService.HasRN)
-            groups = Client.UserGroups(CommonUserService.Current).Select(x => (int)x).ToList();
+         List<int> groups = UserGroupIds();
 
          var remoteClients = new List<ADHClientInfo>();
          if(!chkAllClients.Checked)
@@ -124,6 +122,14 @@ namespace UI
 
          return list;
       }
+      // on telbelia a user who is neither superadmin nor RN sees only the groups of user_group; null: all groups
+      private static List<int> UserGroupIds()
+      {
+         if(Company.Current.Facility=="telbelia" && !CommonUserService.HasSuperAdmin && !CommonUserService.HasRN)
+            return Client.UserGroups(CommonUserService.Current).Select(x => (int)x).ToList();
+         return null;
+      }
+
       private void MakeMonth(DateTime from, DateTime to)
       {
          from_ = from.Date;
@@ -1076,11 +1082,7 @@ namespace UI
             }
             var activeClientIds = ADHClientActivityFacade.GetActiveClientIds(adhActivities_, from_, to_);
 
-            List<int> groups = null;
-            if (Company.Current.Facility == "telbelia" && !CommonUserService.HasSuperAdmin && !CommonUserService.HasRN)
-               groups = Client.UserGroups(CommonUserService.Current).Select(x => (int)x).ToList();
-
-            var clients_ = ADHClientInfoFacade.GetAllClientsExcept(new List<int> { }, groups);
+            var clients_ = ADHClientInfoFacade.GetAllClientsExcept(new List<int> { }, UserGroupIds());
             if(filter != null && filter.GroupIds.Any())
             {
                clients_.RemoveAll(c => !filter.GroupIds.Contains((uint)c.GroupId));
@@ -1197,11 +1199,7 @@ namespace UI
             }
             var activeClientIds = ADHClientActivityFacade.GetActiveClientIds(adhActivities_, from_, to_);
 
-            List<int> groups = null;
-            if (Company.Current.Facility == "telbelia" && !CommonUserService.HasSuperAdmin && !CommonUserService.HasRN)
-               groups = Client.UserGroups(CommonUserService.Current).Select(x => (int)x).ToList();
-
-            var clients_ = ADHClientInfoFacade.GetAllClientsExcept(new List<int> { }, groups);
+            var clients_ = ADHClientInfoFacade.GetAllClientsExcept(new List<int> { }, UserGroupIds());
             if (filter != null && filter.GroupIds.Any())
             {
                clients_.RemoveAll(c => !filter.GroupIds.Contains((uint)c.GroupId));
