@@ -113,8 +113,8 @@ namespace UI
                case GroupFilterItemType.Facility: list.RemoveAll(c => c.GroupId != groupId); break;
                case GroupFilterItemType.Company: list.RemoveAll(c => c.GroupId == groupId); break;
                case GroupFilterItemType.ADHServices:
-                  var autiClientIds = groupFilter_.GetAuditClientIds(groupId).ToHashSet();
-                  list.RemoveAll(c => !c.RemoteId.HasValue || !autiClientIds.Contains(c.RemoteId.Value));
+                  var auditClientIds = groupFilter_.GetAuditClientIds(groupId).ToHashSet();
+                  list.RemoveAll(c => !c.RemoteId.HasValue || !auditClientIds.Contains(c.RemoteId.Value));
                   break;
             }
          }
@@ -154,7 +154,7 @@ namespace UI
 
          const int firstCol = 30;
          const int totalCol = 40;
-         const int allcowCol = 40;
+         const int allowCol = 40;
          colWidth = 17;
 
          Width  = Global.Screen.Width;
@@ -327,8 +327,8 @@ namespace UI
          col1.HeaderText = "Allow";
          col1.ReadOnly = true;
          col1.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-         col1.Width = allcowCol;
-         col1.MinimumWidth = allcowCol;
+         col1.Width = allowCol;
+         col1.MinimumWidth = allowCol;
          col1.DefaultCellStyle.BackColor = Color.AliceBlue;
          col1.Name = "Allow";
          gvTable.Columns.Add(col1);
@@ -345,8 +345,8 @@ namespace UI
          col1 = new DataGridViewTextBoxColumn();
          col1.ReadOnly = true;
          col1.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-         col1.Width = allcowCol;
-         col1.MinimumWidth = allcowCol;
+         col1.Width = allowCol;
+         col1.MinimumWidth = allowCol;
          col1.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
          col1.DefaultCellStyle.BackColor = Color.AliceBlue;
          col1.Name = "Allow";
@@ -412,8 +412,8 @@ namespace UI
 
          foreach (var it in clientList_)
          {
-            List<Visit> list_ = dictionary.ContainsKey(it.ClientId) ? dictionary[it.ClientId] : new List<Visit>();
-            var row = new ADHAttendanceRow(it, from_, list_);
+            List<Visit> visits = dictionary.ContainsKey(it.ClientId) ? dictionary[it.ClientId] : new List<Visit>();
+            var row = new ADHAttendanceRow(it, from_, visits);
 
             list.Add(row);
          }
@@ -615,8 +615,7 @@ namespace UI
             if (dt != null && dt >= from_ && dt <= to_)
             {
                var v = visitList_.FirstOrDefault(x => x.Date == dt && x.ClientId == clientId);
-               string action = ActionType;
-               switch (action)
+               switch (ActionType)
                {
                   case "APR":
                      if(v != null)
@@ -1082,23 +1081,23 @@ namespace UI
             }
             var activeClientIds = ADHClientActivityFacade.GetActiveClientIds(adhActivities_, from_, to_);
 
-            var clients_ = ADHClientInfoFacade.GetAllClientsExcept(new List<int> { }, UserGroupIds());
+            var clients = ADHClientInfoFacade.GetAllClientsExcept(new List<int> { }, UserGroupIds());
             if(filter != null && filter.GroupIds.Any())
             {
-               clients_.RemoveAll(c => !filter.GroupIds.Contains((uint)c.GroupId));
+               clients.RemoveAll(c => !filter.GroupIds.Contains((uint)c.GroupId));
             }
 
             if (!chkAllClients.Checked)
             {
-               clients_.RemoveAll(c => !activeClientIds.Contains(c.ClientId));
+               clients.RemoveAll(c => !activeClientIds.Contains(c.ClientId));
             }
 
-            ADHClientInfoFacade.LoadActivities(clients_, adhActivities_);
-            ADHClientInfoFacade.LoadOperations(clients_);
+            ADHClientInfoFacade.LoadActivities(clients, adhActivities_);
+            ADHClientInfoFacade.LoadOperations(clients);
 
-            var visitList = Visit.LoadList(from_, to_, CMN.Adapt.Open, clients_.Select(x => x.ClientId).ToList());
+            var visitList = Visit.LoadList(from_, to_, CMN.Adapt.Open, clients.Select(x => x.ClientId).ToList());
 
-            var report = new UI.Reports.AttendanceReport(from_.Year, from_.Month, clients_, visitList, filter.ProgramIds);
+            var report = new UI.Reports.AttendanceReport(from_.Year, from_.Month, clients, visitList, filter.ProgramIds);
             report.Preview();
          }
       }
@@ -1199,23 +1198,23 @@ namespace UI
             }
             var activeClientIds = ADHClientActivityFacade.GetActiveClientIds(adhActivities_, from_, to_);
 
-            var clients_ = ADHClientInfoFacade.GetAllClientsExcept(new List<int> { }, UserGroupIds());
+            var clients = ADHClientInfoFacade.GetAllClientsExcept(new List<int> { }, UserGroupIds());
             if (filter != null && filter.GroupIds.Any())
             {
-               clients_.RemoveAll(c => !filter.GroupIds.Contains((uint)c.GroupId));
+               clients.RemoveAll(c => !filter.GroupIds.Contains((uint)c.GroupId));
             }
 
             if (!chkAllClients.Checked)
             {
-               clients_.RemoveAll(c => !activeClientIds.Contains(c.ClientId));
+               clients.RemoveAll(c => !activeClientIds.Contains(c.ClientId));
             }
 
-            ADHClientInfoFacade.LoadActivities(clients_, adhActivities_);
-            ADHClientInfoFacade.LoadOperations(clients_);
+            ADHClientInfoFacade.LoadActivities(clients, adhActivities_);
+            ADHClientInfoFacade.LoadOperations(clients);
 
-            var visitList = Visit.LoadList(from_, to_, CMN.Adapt.Open, clients_.Select(x => x.ClientId).ToList());
+            var visitList = Visit.LoadList(from_, to_, CMN.Adapt.Open, clients.Select(x => x.ClientId).ToList());
 
-            var report = new UI.Reports.AttendanceSoutheastrans(from_.Year, from_.Month, clients_, visitList, filter.ProgramIds);
+            var report = new UI.Reports.AttendanceSoutheastrans(from_.Year, from_.Month, clients, visitList, filter.ProgramIds);
             report.Preview();
          }
       }
